@@ -1,0 +1,71 @@
+using UnityEngine;
+using System.Collections;
+using GoogleMobileAds.Api;
+
+public class AdMobeFull : MonoBehaviour
+{
+
+        public bool ShowerOn = false;
+        public float ShowAfter;
+
+        private InterstitialAd interstitial;
+        public string AndroidAdId;
+        public string IosAdId;
+        private string adUnitId;
+        public bool Loaded;
+
+        /// <summary>
+        /// One interstitial is requested per Start; nothing here requests another after it is
+        /// shown.
+        /// </summary>
+        void Start()
+        {
+           
+                adUnitId = AndroidAdId;
+                interstitial = new InterstitialAd(adUnitId);
+                AdRequest request = new AdRequest.Builder().Build();
+                interstitial.LoadAd(request);
+            
+
+            
+            if (ShowerOn)
+            {
+                StartCoroutine(Shower());
+            }
+
+        }
+
+        /// <summary>
+        /// Shows only if loading already finished. Loaded stays true after the first show, since
+        /// nothing here sets it back.
+        /// </summary>
+        public void ShowFullAds()
+        {
+
+            if (interstitial.IsLoaded())
+            {
+                interstitial.Show();
+                Loaded = true;
+
+            }
+        }
+
+        /// <summary>
+        /// Single attempt after ShowAfter seconds, without retry.
+        /// </summary>
+        IEnumerator Shower() {
+
+            yield return new WaitForSeconds(ShowAfter);
+            ShowFullAds();
+                    
+        }
+
+
+        public void DestroyAd()
+        {
+
+            interstitial.Destroy();
+        }
+
+
+}
