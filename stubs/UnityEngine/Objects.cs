@@ -83,30 +83,37 @@ namespace UnityEngine
 			return null;
 		}
 
+		public T[] GetComponents<T>() where T : class
+		{
+			List<T> list = new List<T>();
+			foreach (Component c in components) if (!c.destroyed && c is T) list.Add(c as T);
+			return list.ToArray();
+		}
+
 		public Component GetComponent(string type)
 		{
 			foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
 			return null;
 		}
 
-		internal void Collect<T>(List<T> into, bool all) where T : class
+		internal void Collect<T>(List<T> into) where T : class
 		{
 			foreach (Component c in components) if (!c.destroyed && c is T) into.Add(c as T);
 			foreach (Transform child in transform.children)
-				if (child.gameObject.activeSelf) child.gameObject.Collect(into, all);
+				if (child.gameObject.activeSelf) child.gameObject.Collect(into);
 		}
 
 		public T GetComponentInChildren<T>() where T : class
 		{
 			List<T> list = new List<T>();
-			Collect(list, false);
+			Collect(list);
 			return list.Count > 0 ? list[0] : null;
 		}
 
 		public T[] GetComponentsInChildren<T>() where T : class
 		{
 			List<T> list = new List<T>();
-			Collect(list, true);
+			Collect(list);
 			return list.ToArray();
 		}
 
