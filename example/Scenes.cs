@@ -348,9 +348,9 @@ public static class Scenes
 		GameObject gaza = Art("GazaMan", -20.18f, -5.06f);
 		Art("Legs", 0, 0, gaza); Art("Legs2", 0, 0, gaza); Art("Legs3", 0, 0, gaza);
 		GameObject body = Art("Body", -20.18f, -5.06f, gaza);
-		body.AddComponent<Aming>().SetUpRotation = true;
+		body.AddComponent<Aming>().RotationZ = 90;
 		GameObject head = Art("Head", -20.18f, -3.56f, body);
-		head.AddComponent<Aming>().SetUpRotation = true;
+		head.AddComponent<Aming>();
 		foreach (string part in new[] { "Qhool", "ArmWithGun", "ArmWithAk" }) Art(part, -19.6f, -3.6f, head);
 		foreach (string part in new[] { "BackHand", "FrontHand", "HandRight", "ArmRight", "Rpg_Luncher", "CornetLuncher", "CornetLuncherBas", "ArmWithGraned", "M75Luncher", "M75LucherStek", "HownLuncher", "Calling" })
 			Art(part, -19.6f, -3.9f, body);
@@ -360,7 +360,7 @@ public static class Scenes
 		Obj("RockPos", -18.9f, -3.4f, body);
 		Obj("CornetPos", -18.9f, -3.4f, body);
 		Obj("M75LuncherPos", -19.2f, -3.4f, body);
-		Obj("Aimer", -18.9f, -3.6f).AddComponent<Aming>().SetUpRotation = true;
+		Obj("Aimer", -18.9f, -3.6f).AddComponent<Aming>();
 		Obj("TheCntr", -18.9f, -3.6f).AddComponent<Aming>();
 
 		// The aim area lies in front of the field; it is built before aimDot, so its Update runs first.
@@ -418,12 +418,16 @@ public static class Scenes
 		Txt("OldXp", menu); Txt("NewXp", menu); Txt("TotalXp", menu);
 
 		// The pause menu's buttons act on ContBtn's GameCont, whose sound Image is the sound button's.
+		// ContBtn is built before UIPanel: its Start sets up TheGameNeeds, which UIControl.Start reads.
+		GameObject cont = Obj("ContBtn");
+		GameCont gc = cont.AddComponent<GameCont>();
 		GameObject panel = Obj("UIPanel");
 		UIControl ui = panel.AddComponent<UIControl>();
 		GameObject pauseMenu = Obj("ThePuaseMenu", 0, 0, panel);
 		GameObject soundBtn = Btn("Sound", pauseMenu);
-		GameObject cont = Obj("ContBtn", 0, 0, panel);
-		GameCont gc = Cont(cont, soundBtn.GetComponent<Image>());
+		gc.sound = soundBtn.GetComponent<Image>();
+		gc.mute = S("mute");
+		gc.Unmute = S("Unmute");
 		soundBtn.GetComponent<Button>().onClick.AddListener(gc.Mute);
 		Btn("Home", pauseMenu, gc.ToHome);
 		GameObject restart = Obj("Restart_btn", 0, -3, menu);
