@@ -886,7 +886,7 @@ void Update ()
 	
 	
 	public void ToHome(){
-        Application.LoadLevel("");
+        Application.LoadLevel("main");
 	}
 	
 	

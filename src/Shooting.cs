@@ -86,10 +86,10 @@ public class Shooting : MonoBehaviour {
 
 		// Weapon kind is chosen by exact object name, including the "(Clone)" suffix Instantiate
 		// adds, so renaming a prefab changes this branch and the reload and sound branches.
-		if (gameObject.name == "Graned(Clone)" || gameObject.name == "Rocket_M75" || gameObject.name == "Rocket_R200(Clone)") {
+		if (gameObject.name == "Graned(Clone)" || gameObject.name == "Rocket_M75(Clone)" || gameObject.name == "Rocket_R200(Clone)") {
 			TheGameNeeds.theSelected = "Rocket";
 				}		
-		else if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet") {
+		else if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet(Clone)") {
 			TheGameNeeds.theSelected = "Gun";
 		}
 
@@ -355,12 +355,12 @@ public class Shooting : MonoBehaviour {
 	{
 		StartCoroutine(HandShake());
 
-		if (gameObject.name == "Graned(Clone)" || gameObject.name == "Rocket_M75" || gameObject.name == "Rocket_R200(Clone)" || gameObject.tag == "Power") {
+		if (gameObject.name == "Graned(Clone)" || gameObject.name == "Rocket_M75(Clone)" || gameObject.name == "Rocket_R200(Clone)" || gameObject.tag == "Power") {
 						UIControl.StartCoroutine ("RocketReload");
 						EventManager.Instance.PostEvent("M75/Lunch",gameObject);				
 								}
 		
-		else if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet") {
+		else if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet(Clone)") {
 			UIControl.StartCoroutine("GunReload");
 			if (gameObject.name == "GunPolt(Clone)") {
 				EventManager.Instance.PostEvent("ShootFx/Gun");
@@ -368,7 +368,7 @@ public class Shooting : MonoBehaviour {
 			else if (gameObject.name == "AkPolt(Clone)") {
 				EventManager.Instance.PostEvent("ShootFx/Ak");
 						}
-			else if (gameObject.name == "Qhool_Bullet") {
+			else if (gameObject.name == "Qhool_Bullet(Clone)") {
 				EventManager.Instance.PostEvent("ShootFx/Qhool");
 						}
 		}
@@ -382,7 +382,7 @@ public class Shooting : MonoBehaviour {
 
 	void HitSound ()
 	{
-		if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet") {
+		if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet(Clone)") {
 						if(thatHetted.tag =="week")
 						{
 						AudioManger.TheEventName ="Hit/Gun/Week";
@@ -401,7 +401,7 @@ public class Shooting : MonoBehaviour {
 						}
 				} 
 
-		else if (gameObject.name == "Graned(Clone)" || gameObject.name == "Rocket_M75" || gameObject.name == "Rocket_R200(Clone)" || gameObject.name == "Cornet(Clone)" || gameObject.name == "Rpg(Clone)" || gameObject.tag == "Power") {
+		else if (gameObject.name == "Graned(Clone)" || gameObject.name == "Rocket_M75(Clone)" || gameObject.name == "Rocket_R200(Clone)" || gameObject.name == "Cornet(Clone)" || gameObject.name == "Rpg(Clone)" || gameObject.tag == "Power") {
 			// Stops the launch sounds tied to this object so they do not keep playing after the
 			// hit.
 			EventManager.Instance.PostEvent("M75/Lunch", EventAction.StopSound,gameObject);
@@ -469,7 +469,7 @@ public class Shooting : MonoBehaviour {
 
 		// && binds tighter than ||, so the thatHetted check applies only to the last name in the
 		// list.
-		if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet" && thatHetted.gameObject) {
+		if (gameObject.name == "GunPolt(Clone)" || gameObject.name == "AkPolt(Clone)" || gameObject.name == "Qhool_Bullet(Clone)" && thatHetted.gameObject) {
 						if (thatHetted.tag == "week") {
 								DirectShoot = true;
 								if (HittedLife.life > 0) {
@@ -615,7 +615,7 @@ public class Shooting : MonoBehaviour {
 
 				// Bullets and the directly hit object are skipped here, since they were already
 				// damaged above.
-				if (simpleLife && thatHetted && gameObject.name != "GunPolt(Clone)" && gameObject.name != "AkPolt(Clone)" && gameObject.name != "Qhool_Bullet" && cc.collider.name != thatHetted.name) {
+				if (simpleLife && thatHetted && gameObject.name != "GunPolt(Clone)" && gameObject.name != "AkPolt(Clone)" && gameObject.name != "Qhool_Bullet(Clone)" && cc.collider.name != thatHetted.name) {
 					if (simpleLife.gameObject.tag == "week") {					
 						
 						if (simpleLife.life > 0) {

@@ -274,8 +274,8 @@ if(LuncherLevel == 1)
 		ExPointsPls ();
 		
 		
-		timeCalculator = Time.realtimeSinceStartup;		
-		// Ten seconds are subtracted from time since app start, clamped at 0.
+		timeCalculator = Time.timeSinceLevelLoad;		
+		// Ten seconds are subtracted from the time since this level started, clamped at 0.
 		timeCalculator = timeCalculator - 10;
 		if(timeCalculator < 0)
 		{timeCalculator = 0;}
