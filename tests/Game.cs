@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Starts the example's game afresh and drives it with the example's own commands.</summary>
+public static class Game
+{
+	public static readonly List<string> Log = new List<string>();
+
+	public static void Start(string scene, params string[] prefs)
+	{
+		Host.Reset();
+		Log.Clear();
+		Host.Output = Log.Add;
+		Scenes.RegisterAll();
+		foreach (string p in prefs)
+		{
+			string[] kv = p.Split('=');
+			PlayerPrefs.SetInt(kv[0], int.Parse(kv[1]));
+		}
+		Host.Load(scene);
+	}
+
+	public static void Do(params string[] commands)
+	{
+		foreach (string c in commands) Commands.Run(c);
+	}
+
+	public static T Get<T>(string name) where T : class
+	{
+		GameObject go = GameObject.Find(name);
+		Assert.True(go, name + " is not active");
+		return go.GetComponent<T>();
+	}
+
+	public static bool Logged(string text) { return Log.Exists(l => l.Contains(text)); }
+}
