@@ -224,7 +224,10 @@ public static class Scenes
 		reward.Canvas = canvas;
 		reward.TheAdShower = Btn("AdButton", canvas, reward.ShowAds).GetComponent<Button>();
 		reward.TheAdText = Txt("AdText", reward.TheAdShower.gameObject);
-		Obj("AdmobManger").AddComponent<AdMobeFull>().AndroidAdId = "shop-interstitial";
+		AdMobeFull full = Obj("AdmobManger").AddComponent<AdMobeFull>();
+		full.AndroidAdId = "shop-interstitial";
+		full.ShowerOn = true;
+		full.ShowAfter = 30;
 	}
 
 	// ---- the battle ----
