@@ -449,13 +449,13 @@ public static class Scenes
 		gc.GunPolt_Pref = Weapon("GunPolt", "weapon", false, 1, 30, 50, 1, 5, false, hits);
 		gc.AKPolt_Pref = Weapon("AkPolt", "weapon", false, 1, 35, 70, 1, 5, false, hits);
 		gc.Qhool_Pref = Weapon("Qhool_Bullet", "weapon", false, 1, 40, 100, 1, 6, false, hits);
-		gc.Graned_Pref = Weapon("Graned", "weapon", true, 1, 0, 120, 3, 12, false, hits);
-		gc.Rocket_M75_Pref = Weapon("Rocket_M75", "weapon", true, 1, 0, 160, 4, 14, true, hits);
-		gc.Rocket_R200_Pref = Weapon("Rocket_R200", "weapon", true, 1, 0, 220, 5, 16, true, hits);
-		gc.Rpg_Pref = Weapon("Rpg", "weapon", false, 1, 25, 200, 4, 15, false, hits);
-		gc.Cornet_Pref = Weapon("Cornet", "weapon", false, 1, 30, 300, 5, 18, true, hits);
-		gc.Hown_Pref = Weapon("Hown", "Power", true, 2, 0, 300, 6, 20, true, hits);
-		gc.Ababel_Pref = Weapon("Ababel", "Power", true, 1, 0, 150, 4, 12, false, hits);
+		gc.Graned_Pref = Weapon("Graned", "weapon", true, 1, 0, 200, 3, 12, false, hits);
+		gc.Rocket_M75_Pref = Weapon("Rocket_M75", "weapon", true, 1, 0, 300, 4, 14, true, hits);
+		gc.Rocket_R200_Pref = Weapon("Rocket_R200", "weapon", true, 1, 0, 400, 5, 16, true, hits);
+		gc.Rpg_Pref = Weapon("Rpg", "weapon", false, 1, 25, 300, 4, 15, false, hits);
+		gc.Cornet_Pref = Weapon("Cornet", "weapon", false, 1, 30, 450, 5, 18, true, hits);
+		gc.Hown_Pref = Weapon("Hown", "Power", true, 2, 0, 800, 6, 20, true, hits);
+		gc.Ababel_Pref = Weapon("Ababel", "Power", true, 1, 0, 400, 4, 12, false, hits);
 		gc.Ababel_Pref.GetComponent<Rigidbody2D>().velocity = new Vector2(14, 4);
 		Obj("PowerLine", 0, 0, panel);
 

@@ -1,0 +1,94 @@
+using Fabric;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Xunit;
+
+public class BattleTests
+{
+	/// <summary>A run from the shop with the given saved game, as a player starts one.</summary>
+	static void Battle(params string[] prefs)
+	{
+		Game.Start("Upgrades", prefs);
+		Game.Do("click Play", "wait 0.5");
+	}
+
+	static GameObject Spawn(GameObject prefab, float x, float y)
+	{
+		return (GameObject)Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
+	}
+
+	static Shooting Held(string name)
+	{
+		foreach (GameObject go in GameObject.FindGameObjectsWithTag("weapon"))
+			if (go.name == name + "(Clone)" && !go.GetComponent<Shooting>().lunched) return go.GetComponent<Shooting>();
+		return null;
+	}
+
+	[Fact]
+	public void LevelStartSetsGroundMinesButtonsAndGun()
+	{
+		Battle("Level=3", "LineNum=2", "GunLevel=2", "LuncherLevel=1");
+		Assert.True(GameObject.Find("ground1(Clone)"));
+		Assert.Equal(new Vector3(-20.18f, -5.06f, 0), Game.Get<Transform>("GazaMan").position);
+		Assert.True(GameObject.Find("LineDef2"));
+		Assert.False(GameObject.Find("LineDef3"));
+		Assert.Equal("3", Game.Get<Text>("Nums").text);
+		Assert.Equal("AkPtn", Game.Get<Image>("TheGunBtn").overrideSprite.name);
+		Assert.Equal("RpgPtn", Game.Get<Image>("TheLucherBtn").overrideSprite.name);
+		Assert.Equal("NoImge", Game.Get<Image>("TheRocketBtn").overrideSprite.name);
+		Assert.False(Game.Get<Button>("TheRocketBtn").enabled);
+		Assert.NotNull(Held("AkPolt"));
+		Assert.True(Game.Get<Renderer>("ArmWithAk").enabled);
+
+		Battle("Level=7", "GunLevel=3");
+		Assert.True(GameObject.Find("ground2(Clone)"));
+		Assert.NotNull(Held("Qhool_Bullet"));
+		Battle("Level=11");
+		Assert.True(GameObject.Find("ground3(Clone)"));
+		Assert.Equal(new Vector3(-20.22f, -7.76f, 0), Game.Get<Transform>("GazaMan").position);
+		Assert.False(GameObject.Find("LineDef1"));
+	}
+
+	[Fact]
+	public void DraggingAimsAndLaunchesTowardThePointer()
+	{
+		Battle("Level=1", "RocketLevel=1");
+		Game.Do("down 5 -8", "drag 5 -7");
+		Shooting gun = Held("GunPolt");
+		Vector3 toPointer = (new Vector3(5, -7, 0) - gun.transform.position).normalized;
+		Assert.True(Vector3.Dot(gun.transform.up, toPointer) > 0.999f);
+		float head = Game.Get<Transform>("Head").eulerAngles.z;
+		Assert.InRange(head, 340, 360);
+		Game.Do("up", "wait 0.1");
+		Assert.True(gun.lunched);
+		Assert.Equal(30, gun.rigidbody2D.velocity.magnitude, 1);
+		Assert.True(Vector3.Dot(((Vector3)gun.rigidbody2D.velocity).normalized, toPointer) > 0.999f);
+
+		Game.Do("wait 1.2");
+		Shooting sky = Held("GunPolt");
+		Game.Do("down -5 15", "up", "wait 2.8");
+		Assert.True(sky && sky.lunched);
+		Game.Do("wait 0.3");
+		Assert.False(sky);
+
+		Game.Do("click TheRocketBtn", "wait 0.1");
+		Shooting graned = Held("Graned");
+		Game.Do("down 0 0");
+		float force = (new Vector3(0, 0, -10) - graned.transform.position).magnitude * graned.rigidbody2D.mass * 1.5f;
+		Assert.Equal(force, graned.Force, 2);
+		Game.Do("up");
+		Assert.InRange(graned.rigidbody2D.velocity.magnitude, force / graned.rigidbody2D.mass - 0.5f, force / graned.rigidbody2D.mass + 0.5f);
+		Assert.Equal(1, graned.rigidbody2D.gravityScale);
+	}
+
+	[Fact]
+	public void AimIsClampedBehindThePlayer()
+	{
+		Battle("Level=1");
+		Game.Do("down -40 5");
+		Assert.Equal(350, Held("GunPolt").transform.eulerAngles.z, 1);
+		Game.Do("drag -30 -20");
+		Assert.Equal(220, Held("GunPolt").transform.eulerAngles.z, 1);
+	}
+}
