@@ -389,7 +389,7 @@ public static class Scenes
 			e.AddComponent<ParticleSystemRenderer>();
 		}
 		Prefab(flame);
-		GameObject[] hits = { Effect("RocketBoom", 1), Effect("Blood", 1), null, flame };
+		GameObject[] hits = { Effect("RocketBoom", 1), Effect("Blood", 3), null, flame };
 		GameObject deads = Art("DeadsConFx", 0, 0);
 		spritrChanger changer = deads.AddComponent<spritrChanger>();
 		changer.X2 = S("X2"); changer.X3 = S("X3"); changer.X4 = S("X4"); changer.X5 = S("X5"); changer.X6 = S("X6");

@@ -91,4 +91,59 @@ public class BattleTests
 		Game.Do("drag -30 -20");
 		Assert.Equal(220, Held("GunPolt").transform.eulerAngles.z, 1);
 	}
+
+	[Fact]
+	public void PowerButtonFiresOnReleaseOrAtAFullBar()
+	{
+		Battle("Level=1");
+		Shooting gun = Held("GunPolt");
+		Game.Do("press ContBtn", "wait 1");
+		Assert.InRange(Game.Get<Transform>("PowerLine").localScale.x, 0.45f, 0.5f);
+		Game.Do("release ContBtn");
+		Assert.True(gun.lunched);
+		Assert.InRange(gun.Force, 35f, 36f);
+
+		// The shot times out after 3 s and reloads once more, so the gun is back in hand 1 s later.
+		Game.Do("wait 4.3");
+		gun = Held("GunPolt");
+		Game.Do("press ContBtn", "wait 2");
+		Assert.False(gun.lunched);
+		Game.Do("wait 0.2");
+		Assert.True(gun.lunched);
+		Assert.InRange(gun.Force, 66f, 68f);
+	}
+
+	[Fact]
+	public void HitsDamageShakeAndCountKills()
+	{
+		Battle("Level=1", "HownNum=1");
+		waves w = Game.Get<waves>("waves");
+		simpleLife soldier = Spawn(w.Solj1, 0, -8).GetComponent<simpleLife>();
+		Game.Do("wait 0.1", "down 0 -8.6", "up", "wait 1");
+		Assert.True(Game.Logged("Hit/Gun/Week"));
+		Assert.Equal(50, soldier.life);
+
+		simpleLife flyer = Spawn(w.Znana, 0, 2).GetComponentInChildren<simpleLife>();
+		Game.Do("wait 0.1");
+		flyer.GetComponentInParent<Moving>().Movingspeed = 0;
+		Game.Do("down " + flyer.transform.position.x + " " + flyer.transform.position.y, "up", "wait 1");
+		Assert.Equal(80, flyer.life);
+		Assert.True(Game.Logged("Hit/Gun/Tank"));
+
+		// Named apart, as waves.NewEnimy names its spawns.
+		GameObject a = Spawn(w.Solj1, 6, -8), b = Spawn(w.Solj1, 7.2f, -8);
+		a.name += "a";
+		b.name += "b";
+		Game.Do("wait 0.1", "click HownBtn", "down 3.5 -8", "up", "wait 2");
+		Transform cam = Game.Get<Transform>("Main Camera");
+		Assert.NotEqual(new Vector3(0, 0, -10), cam.position);
+		Game.Do("wait 1");
+		Assert.False(a.GetComponent<simpleLife>().life > 0 || b.GetComponent<simpleLife>().life > 0);
+		int deads = Game.Get<TheGameNeeds>("TheGameNeeds").Deads;
+		Assert.InRange(deads, 2, 6);
+		Assert.Equal("X" + deads, Game.Get<SpriteRenderer>("DeadsConFx(Clone)").sprite.name);
+		Assert.True(GameObject.Find("Blood(Clone)"));
+		Assert.True(a.rigidbody2D.velocity.magnitude > 0);
+		Assert.Equal(new Vector3(0, 0, -10), cam.position);
+	}
 }
