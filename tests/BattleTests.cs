@@ -146,4 +146,130 @@ public class BattleTests
 		Assert.True(a.rigidbody2D.velocity.magnitude > 0);
 		Assert.Equal(new Vector3(0, 0, -10), cam.position);
 	}
+
+	[Fact]
+	public void ReloadBringsTheWeaponBackAndButtonsSwitchIt()
+	{
+		Battle("Level=1", "RocketLevel=1", "LuncherLevel=2");
+		Game.Do("down 0 10", "up");
+		Assert.True(GameObject.Find("TheGunLod"));
+		Assert.Null(Held("GunPolt"));
+		Game.Do("wait 0.95");
+		Assert.True(GameObject.Find("TheGunLod"));
+		Game.Do("wait 0.1");
+		Assert.False(GameObject.Find("TheGunLod"));
+		Assert.NotNull(Held("GunPolt"));
+
+		Game.Do("click TheRocketBtn", "wait 0.1");
+		Assert.NotNull(Held("Graned"));
+		Assert.Null(Held("GunPolt"));
+		Assert.Equal(1.2f, Game.Get<Transform>("TheRocketBtn").localScale.x);
+		Assert.Equal(1f, Game.Get<Transform>("TheGunBtn").localScale.x);
+		Game.Do("down 0 10", "up", "click TheLucherBtn", "wait 0.1");
+		Assert.NotNull(Held("Cornet"));
+		Game.Do("wait 5");
+		Assert.Null(Held("Graned"));
+		Game.Do("click TheGunBtn", "wait 0.1");
+		Assert.NotNull(Held("GunPolt"));
+		Assert.Equal(1.2f, Game.Get<Transform>("TheGunBtn").localScale.x);
+	}
+
+	[Fact]
+	public void ReloadTimesFollowWeaponAndReloadLevel()
+	{
+		string[][] cases = { new[] { "GunLevel=3", "GunReloadLevel=2" }, new[] { "RocketLevel=2", "RocketReloadLevel=0" }, new[] { "LuncherLevel=2", "LuncherReloadLevel=3" } };
+		float[] expected = { 0.35f, 3.7f, 4f };
+		for (int i = 0; i < cases.Length; i++)
+		{
+			Battle("Level=1", cases[i][0], cases[i][1]);
+			TheGameNeeds needs = Game.Get<TheGameNeeds>("TheGameNeeds");
+			Assert.Equal(expected[i], new[] { needs.GunReloadTime, needs.RocketReloadTime, needs.LuncherReloadTime }[i], 3);
+		}
+		Assert.Equal(1f, Game.Get<TheGameNeeds>("TheGameNeeds").GunReloadTime);
+	}
+
+	[Fact]
+	public void HownDropsOneStrikePerPress()
+	{
+		Battle("Level=1", "HownNum=2");
+		Game.Do("click HownBtn", "down 4 -8", "up");
+		GameObject hown = GameObject.Find("Hown(Clone)");
+		Assert.Equal(4, hown.transform.position.x, 1);
+		Assert.InRange(hown.transform.position.y, 11.5f, 12f);
+		Assert.Equal(1, Game.Get<TheGameNeeds>("TheGameNeeds").HownNum);
+		Game.Do("wait 0.1");
+		Assert.Equal("1", Game.Get<Text>("HownNum").text);
+		Game.Do("wait 3", "down 8 -8", "up", "wait 0.1");
+		Assert.False(GameObject.Find("Hown(Clone)"));
+		Game.Do("click HownBtn", "down 8 -8", "up", "wait 0.1");
+		Assert.True(GameObject.Find("Hown(Clone)"));
+		Assert.False(Game.Get<Button>("HownBtn").enabled);
+	}
+
+	[Fact]
+	public void AbabelSendsOneEachTapWhileAnyLeft()
+	{
+		Battle("Level=1", "AbabelNum=1");
+		Game.Do("click AbabelBtn", "wait 0.1");
+		Assert.True(GameObject.Find("Ababel(Clone)"));
+		Assert.Equal(0, Game.Get<TheGameNeeds>("TheGameNeeds").AbabelNum);
+		Assert.False(Game.Get<Button>("AbabelBtn").enabled);
+		Game.Do("wait 3", "click AbabelBtn", "wait 0.1");
+		Assert.False(GameObject.Find("Ababel(Clone)"));
+	}
+
+	[Fact]
+	public void PauseHoldsTheGameAndGameOverGoesOn()
+	{
+		Battle("Level=1");
+		Game.Do("wait 2");
+		Transform enemy = GameObject.FindWithTag("week").transform;
+		Game.Do("click PuasePtn");
+		Vector3 held = enemy.position;
+		Game.Do("wait 2");
+		Assert.Equal(held, enemy.position);
+		Assert.True(GameObject.Find("ThePuaseMenu"));
+		Assert.Equal(EventAction.PauseSound, EventManager.Instance.State("Music/5th on UIPanel"));
+		Assert.True(Game.Logged("350x350 at Bottom shown"));
+		Game.Do("click PuasePtn", "wait 1");
+		Assert.NotEqual(held, enemy.position);
+		Assert.False(GameObject.Find("ThePuaseMenu"));
+
+		int[] levels = { 15, 2, 3 };
+		string[] next = { "Winner", "UpgradeHelp", "Upgrades" };
+		for (int i = 0; i < levels.Length; i++)
+		{
+			Battle("Level=" + levels[i]);
+			Game.Get<TheGameNeeds>("TheGameNeeds").GameOver = true;
+			Game.Do("click PuasePtn");
+			Assert.Equal(next[i], Application.loadedLevelName);
+		}
+	}
+
+	[Fact]
+	public void RestartAndHomeLoadTheirScenes()
+	{
+		Game.Start("GamePlay 2");
+		Game.Do("wait 40");
+		Assert.Equal(0, Time.timeScale);
+		Assert.True(GameObject.Find("Restart_btn"));
+		Game.Do("click Restart_btn");
+		Assert.Equal("GamePlay 2", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
+		Game.Do("click PuasePtn", "click Home");
+		Assert.Equal("main", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void MiddleButtonPushesBodiesAwayFromTheBoom()
+	{
+		Battle("Level=1");
+		GameObject near = Spawn(Game.Get<waves>("waves").Solj1, 12, -8);
+		Game.Do("wait 0.1", "middle");
+		Vector2 v = near.rigidbody2D.velocity;
+		Assert.True(v.x > 0 && v.y > 0);
+		GameObject far = Spawn(Game.Get<waves>("waves").Solj1, 25, -8);
+		Game.Do("wait 0.1", "middle");
+		Assert.Equal(0, far.rigidbody2D.velocity.magnitude);
+	}
 }
