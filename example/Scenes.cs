@@ -380,7 +380,7 @@ public static class Scenes
 
 		GameObject flame = Obj("GroundFlam");
 		flame.tag = "fire";
-		Box<BoxCollider2D>(flame, 3, 6, true);
+		Box<BoxCollider2D>(flame, 3, 8, true);
 		flame.AddComponent<FlamCont>();
 		foreach (string f in new[] { "Flame1", "Flame2" })
 		{
