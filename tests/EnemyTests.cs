@@ -20,17 +20,6 @@ public class EnemyTests
 		return go;
 	}
 
-	/// <summary>Runs the level, killing every soldier and vehicle once a second, as a perfect player would.</summary>
-	static void Defend(float seconds)
-	{
-		for (int i = 0; i < seconds; i++)
-		{
-			Game.Do("wait 1");
-			foreach (string tag in new[] { "week", "tank", "Plan" })
-				foreach (GameObject go in GameObject.FindGameObjectsWithTag(tag)) go.GetComponent<simpleLife>().life = 0;
-		}
-	}
-
 	static string Xp(string name) { return Game.Get<Text>(name).text; }
 
 	[Fact]
@@ -174,9 +163,9 @@ public class EnemyTests
 	public void WinningAfterTheLastWaveSavesTheNextLevel()
 	{
 		Battle("Level=1", "GunReloadLevel=2", "HownNum=1");
-		Defend(70);
+		Game.Defend(70);
 		Assert.False(Game.Logged("YouWin"));
-		Defend(10);
+		Game.Defend(10);
 		Assert.Equal(0, Time.timeScale);
 		Assert.True(Game.Logged("YouWin"));
 		Assert.Equal(new[] { "0", "400", "400" }, new[] { Xp("OldXp"), Xp("NewXp"), Xp("TotalXp") });
@@ -187,7 +176,7 @@ public class EnemyTests
 		Assert.False(GameObject.Find("TheGameNeeds"));
 
 		Battle("Level=15", "ExPoints=900");
-		Defend(420);
+		Game.Defend(420);
 		Assert.Equal(new[] { "900", "00", "900" }, new[] { Xp("OldXp"), Xp("NewXp"), Xp("TotalXp") });
 		Assert.Equal(2, PlayerPrefs.GetInt("Winner"));
 		Assert.Equal(900, PlayerPrefs.GetInt("ExPoints"));
@@ -209,7 +198,7 @@ public class EnemyTests
 		try
 		{
 			Battle("Level=5", "GameCounter=3");
-			Defend(130);
+			Game.Defend(130);
 			Spawn(Game.Get<waves>("waves").Solj1, -15.5f, -8, "z");
 			Game.Do("wait 3");
 			Assert.Equal("72", Xp("NewXp"));

@@ -37,4 +37,15 @@ public static class Game
 	}
 
 	public static bool Logged(string text) { return Log.Exists(l => l.Contains(text)); }
+
+	/// <summary>Runs the level, killing every soldier and vehicle once a second, as a perfect player would.</summary>
+	public static void Defend(float seconds)
+	{
+		for (int i = 0; i < seconds; i++)
+		{
+			Do("wait 1");
+			foreach (string tag in new[] { "week", "tank", "Plan" })
+				foreach (GameObject go in GameObject.FindGameObjectsWithTag(tag)) go.GetComponent<simpleLife>().life = 0;
+		}
+	}
 }

@@ -1,0 +1,54 @@
+using Fabric;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class SlipTests
+{
+	static Shooting Held(string name)
+	{
+		foreach (GameObject go in GameObject.FindGameObjectsWithTag("weapon"))
+			if (go.name == name + "(Clone)" && !go.GetComponent<Shooting>().lunched) return go.GetComponent<Shooting>();
+		return null;
+	}
+
+	[Fact]
+	public void M75RocketReloadsAndIsBackInHand()
+	{
+		Game.Start("Upgrades", "Level=3", "RocketLevel=2");
+		Game.Do("click Play", "wait 0.5", "click TheRocketBtn", "wait 0.1");
+		Assert.Equal("Rocket", Game.Get<TheGameNeeds>("TheGameNeeds").theSelected);
+		Game.Do("down 0 10", "up");
+		Assert.True(GameObject.Find("TheRocketLod"));
+		Assert.Equal(EventAction.PlaySound, EventManager.Instance.State("M75/Lunch on Rocket_M75(Clone)"));
+		Game.Do("wait 3.75");
+		Assert.NotNull(Held("Rocket_M75"));
+	}
+
+	[Fact]
+	public void QhoolReloadsAsTheGunAndHitsAsABullet()
+	{
+		Game.Start("Upgrades", "Level=3", "GunLevel=3");
+		Game.Do("click Play", "wait 0.5");
+		GameObject soldier = (GameObject)Object.Instantiate(Game.Get<waves>("waves").Solj1, new Vector3(0, -8, 0), Quaternion.identity);
+		Game.Do("wait 0.1", "down 0 -8.6", "up");
+		Assert.True(Game.Logged("ShootFx/Qhool"));
+		Assert.True(GameObject.Find("TheGunLod"));
+		Game.Do("wait 1");
+		Assert.Equal(0, soldier.GetComponent<simpleLife>().life);
+		Assert.True(Game.Logged("Hit/Gun/Week"));
+		Assert.NotNull(Held("Qhool_Bullet"));
+	}
+
+	[Fact]
+	public void SecondRoundLossPaysForThatRoundOnly()
+	{
+		Game.Start("TheNewGameplay");
+		Game.Defend(70);
+		Object.Instantiate(Game.Get<waves>("waves").Solj1, new Vector3(-15.5f, -8, 0), Quaternion.identity);
+		Game.Do("wait 3");
+		Assert.Equal("12", Game.Get<Text>("NewXp").text);
+		Game.Do("click Restart_btn", "wait 35");
+		Assert.Equal("4", Game.Get<Text>("NewXp").text);
+	}
+}
