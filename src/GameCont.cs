@@ -886,6 +886,8 @@ void Update ()
 	
 	
 	public void ToHome(){
+        // The home button is on the pause menu, so the time scale is restored first, as in toUpgrade.
+        Time.timeScale = 1;
         Application.LoadLevel("main");
 	}
 	

@@ -258,6 +258,7 @@ public class BattleTests
 		Assert.Equal(1, Time.timeScale);
 		Game.Do("click PuasePtn", "click Home");
 		Assert.Equal("main", Application.loadedLevelName);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
