@@ -78,7 +78,7 @@ public static class Commands
 		Collider2D col = go.collider2D;
 		if (col != null && !col.enabled) sb.Append(" collider off");
 		Rigidbody2D rb = go.rigidbody2D;
-		if (rb != null && rb.velocity.magnitude > 0.01f) sb.Append(" velocity ").Append(rb.velocity);
+		if (rb != null && !rb.isKinematic && rb.velocity.magnitude > 0.01f) sb.Append(" velocity ").Append(rb.velocity);
 		foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
 		{
 			sb.Append(' ').Append(mb.GetType().Name).Append(mb.enabled ? "{" : "(disabled){");
