@@ -6,29 +6,10 @@ using Xunit;
 
 public class BattleTests
 {
-	/// <summary>A run from the shop with the given saved game, as a player starts one.</summary>
-	static void Battle(params string[] prefs)
-	{
-		Game.Start("Upgrades", prefs);
-		Game.Do("click Play", "wait 0.5");
-	}
-
-	static GameObject Spawn(GameObject prefab, float x, float y)
-	{
-		return (GameObject)Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
-	}
-
-	static Shooting Held(string name)
-	{
-		foreach (GameObject go in GameObject.FindGameObjectsWithTag("weapon"))
-			if (go.name == name + "(Clone)" && !go.GetComponent<Shooting>().lunched) return go.GetComponent<Shooting>();
-		return null;
-	}
-
 	[Fact]
 	public void LevelStartSetsGroundMinesButtonsAndGun()
 	{
-		Battle("Level=3", "LineNum=2", "GunLevel=2", "LuncherLevel=1");
+		Game.Battle("Level=3", "LineNum=2", "GunLevel=2", "LuncherLevel=1");
 		Assert.True(GameObject.Find("ground1(Clone)"));
 		Assert.Equal(new Vector3(-20.18f, -5.06f, 0), Game.Get<Transform>("GazaMan").position);
 		Assert.True(GameObject.Find("LineDef2"));
@@ -38,13 +19,13 @@ public class BattleTests
 		Assert.Equal("RpgPtn", Game.Get<Image>("TheLucherBtn").overrideSprite.name);
 		Assert.Equal("NoImge", Game.Get<Image>("TheRocketBtn").overrideSprite.name);
 		Assert.False(Game.Get<Button>("TheRocketBtn").enabled);
-		Assert.NotNull(Held("AkPolt"));
+		Assert.NotNull(Game.Held("AkPolt"));
 		Assert.True(Game.Get<Renderer>("ArmWithAk").enabled);
 
-		Battle("Level=7", "GunLevel=3");
+		Game.Battle("Level=7", "GunLevel=3");
 		Assert.True(GameObject.Find("ground2(Clone)"));
-		Assert.NotNull(Held("Qhool_Bullet"));
-		Battle("Level=11");
+		Assert.NotNull(Game.Held("Qhool_Bullet"));
+		Game.Battle("Level=11");
 		Assert.True(GameObject.Find("ground3(Clone)"));
 		Assert.Equal(new Vector3(-20.22f, -7.76f, 0), Game.Get<Transform>("GazaMan").position);
 		Assert.False(GameObject.Find("LineDef1"));
@@ -53,9 +34,9 @@ public class BattleTests
 	[Fact]
 	public void DraggingAimsAndLaunchesTowardThePointer()
 	{
-		Battle("Level=1", "RocketLevel=1");
+		Game.Battle("Level=1", "RocketLevel=1");
 		Game.Do("down 5 -8", "drag 5 -7");
-		Shooting gun = Held("GunPolt");
+		Shooting gun = Game.Held("GunPolt");
 		Vector3 toPointer = (new Vector3(5, -7, 0) - gun.transform.position).normalized;
 		Assert.True(Vector3.Dot(gun.transform.up, toPointer) > 0.999f);
 		float head = Game.Get<Transform>("Head").eulerAngles.z;
@@ -66,14 +47,14 @@ public class BattleTests
 		Assert.True(Vector3.Dot(((Vector3)gun.rigidbody2D.velocity).normalized, toPointer) > 0.999f);
 
 		Game.Do("wait 1.2");
-		Shooting sky = Held("GunPolt");
+		Shooting sky = Game.Held("GunPolt");
 		Game.Do("down -5 15", "up", "wait 2.8");
 		Assert.True(sky && sky.lunched);
 		Game.Do("wait 0.3");
 		Assert.False(sky);
 
 		Game.Do("click TheRocketBtn", "wait 0.1");
-		Shooting graned = Held("Graned");
+		Shooting graned = Game.Held("Graned");
 		Game.Do("down 0 0");
 		float force = (new Vector3(0, 0, -10) - graned.transform.position).magnitude * graned.rigidbody2D.mass * 1.5f;
 		Assert.Equal(force, graned.Force, 2);
@@ -85,18 +66,18 @@ public class BattleTests
 	[Fact]
 	public void AimIsClampedBehindThePlayer()
 	{
-		Battle("Level=1");
+		Game.Battle("Level=1");
 		Game.Do("down -40 5");
-		Assert.Equal(350, Held("GunPolt").transform.eulerAngles.z, 1);
+		Assert.Equal(350, Game.Held("GunPolt").transform.eulerAngles.z, 1);
 		Game.Do("drag -30 -20");
-		Assert.Equal(220, Held("GunPolt").transform.eulerAngles.z, 1);
+		Assert.Equal(220, Game.Held("GunPolt").transform.eulerAngles.z, 1);
 	}
 
 	[Fact]
 	public void PowerButtonFiresOnReleaseOrAtAFullBar()
 	{
-		Battle("Level=1");
-		Shooting gun = Held("GunPolt");
+		Game.Battle("Level=1");
+		Shooting gun = Game.Held("GunPolt");
 		Game.Do("press ContBtn", "wait 1");
 		Assert.InRange(Game.Get<Transform>("PowerLine").localScale.x, 0.45f, 0.5f);
 		Game.Do("release ContBtn");
@@ -105,7 +86,7 @@ public class BattleTests
 
 		// The shot times out after 3 s and reloads once more, so the gun is back in hand 1 s later.
 		Game.Do("wait 4.3");
-		gun = Held("GunPolt");
+		gun = Game.Held("GunPolt");
 		Game.Do("press ContBtn", "wait 2");
 		Assert.False(gun.lunched);
 		Game.Do("wait 0.2");
@@ -116,14 +97,14 @@ public class BattleTests
 	[Fact]
 	public void HitsDamageShakeAndCountKills()
 	{
-		Battle("Level=1", "HownNum=1");
+		Game.Battle("Level=1", "HownNum=1");
 		waves w = Game.Get<waves>("waves");
-		simpleLife soldier = Spawn(w.Solj1, 0, -8).GetComponent<simpleLife>();
+		simpleLife soldier = Game.Spawn(w.Solj1, 0, -8).GetComponent<simpleLife>();
 		Game.Do("wait 0.1", "down 0 -8.6", "up", "wait 1");
 		Assert.True(Game.Logged("Hit/Gun/Week"));
 		Assert.Equal(50, soldier.life);
 
-		simpleLife flyer = Spawn(w.Znana, 0, 2).GetComponentInChildren<simpleLife>();
+		simpleLife flyer = Game.Spawn(w.Znana, 0, 2).GetComponentInChildren<simpleLife>();
 		Game.Do("wait 0.1");
 		flyer.GetComponentInParent<Moving>().Movingspeed = 0;
 		Game.Do("down " + flyer.transform.position.x + " " + flyer.transform.position.y, "up", "wait 1");
@@ -131,7 +112,7 @@ public class BattleTests
 		Assert.True(Game.Logged("Hit/Gun/Tank"));
 
 		// Named apart, as waves.NewEnimy names its spawns.
-		GameObject a = Spawn(w.Solj1, 6, -8), b = Spawn(w.Solj1, 7.2f, -8);
+		GameObject a = Game.Spawn(w.Solj1, 6, -8), b = Game.Spawn(w.Solj1, 7.2f, -8);
 		a.name += "a";
 		b.name += "b";
 		Game.Do("wait 0.1", "click HownBtn", "down 3.5 -8", "up", "wait 2");
@@ -150,27 +131,27 @@ public class BattleTests
 	[Fact]
 	public void ReloadBringsTheWeaponBackAndButtonsSwitchIt()
 	{
-		Battle("Level=1", "RocketLevel=1", "LuncherLevel=2");
+		Game.Battle("Level=1", "RocketLevel=1", "LuncherLevel=2");
 		Game.Do("down 0 10", "up");
 		Assert.True(GameObject.Find("TheGunLod"));
-		Assert.Null(Held("GunPolt"));
+		Assert.Null(Game.Held("GunPolt"));
 		Game.Do("wait 0.95");
 		Assert.True(GameObject.Find("TheGunLod"));
 		Game.Do("wait 0.1");
 		Assert.False(GameObject.Find("TheGunLod"));
-		Assert.NotNull(Held("GunPolt"));
+		Assert.NotNull(Game.Held("GunPolt"));
 
 		Game.Do("click TheRocketBtn", "wait 0.1");
-		Assert.NotNull(Held("Graned"));
-		Assert.Null(Held("GunPolt"));
+		Assert.NotNull(Game.Held("Graned"));
+		Assert.Null(Game.Held("GunPolt"));
 		Assert.Equal(1.2f, Game.Get<Transform>("TheRocketBtn").localScale.x);
 		Assert.Equal(1f, Game.Get<Transform>("TheGunBtn").localScale.x);
 		Game.Do("down 0 10", "up", "click TheLucherBtn", "wait 0.1");
-		Assert.NotNull(Held("Cornet"));
+		Assert.NotNull(Game.Held("Cornet"));
 		Game.Do("wait 5");
-		Assert.Null(Held("Graned"));
+		Assert.Null(Game.Held("Graned"));
 		Game.Do("click TheGunBtn", "wait 0.1");
-		Assert.NotNull(Held("GunPolt"));
+		Assert.NotNull(Game.Held("GunPolt"));
 		Assert.Equal(1.2f, Game.Get<Transform>("TheGunBtn").localScale.x);
 	}
 
@@ -181,7 +162,7 @@ public class BattleTests
 		float[] expected = { 0.35f, 3.7f, 4f };
 		for (int i = 0; i < cases.Length; i++)
 		{
-			Battle("Level=1", cases[i][0], cases[i][1]);
+			Game.Battle("Level=1", cases[i][0], cases[i][1]);
 			TheGameNeeds needs = Game.Get<TheGameNeeds>("TheGameNeeds");
 			Assert.Equal(expected[i], new[] { needs.GunReloadTime, needs.RocketReloadTime, needs.LuncherReloadTime }[i], 3);
 		}
@@ -191,7 +172,7 @@ public class BattleTests
 	[Fact]
 	public void HownDropsOneStrikePerPress()
 	{
-		Battle("Level=1", "HownNum=2");
+		Game.Battle("Level=1", "HownNum=2");
 		Game.Do("click HownBtn", "down 4 -8", "up");
 		GameObject hown = GameObject.Find("Hown(Clone)");
 		Assert.Equal(4, hown.transform.position.x, 1);
@@ -209,7 +190,7 @@ public class BattleTests
 	[Fact]
 	public void AbabelSendsOneEachTapWhileAnyLeft()
 	{
-		Battle("Level=1", "AbabelNum=1");
+		Game.Battle("Level=1", "AbabelNum=1");
 		Game.Do("click AbabelBtn", "wait 0.1");
 		Assert.True(GameObject.Find("Ababel(Clone)"));
 		Assert.Equal(0, Game.Get<TheGameNeeds>("TheGameNeeds").AbabelNum);
@@ -221,7 +202,7 @@ public class BattleTests
 	[Fact]
 	public void PauseHoldsTheGameAndGameOverGoesOn()
 	{
-		Battle("Level=1");
+		Game.Battle("Level=1");
 		Game.Do("wait 2");
 		Transform enemy = GameObject.FindWithTag("week").transform;
 		Game.Do("click PuasePtn");
@@ -239,7 +220,7 @@ public class BattleTests
 		string[] next = { "Winner", "UpgradeHelp", "Upgrades" };
 		for (int i = 0; i < levels.Length; i++)
 		{
-			Battle("Level=" + levels[i]);
+			Game.Battle("Level=" + levels[i]);
 			Game.Get<TheGameNeeds>("TheGameNeeds").GameOver = true;
 			Game.Do("click PuasePtn");
 			Assert.Equal(next[i], Application.loadedLevelName);
@@ -264,12 +245,12 @@ public class BattleTests
 	[Fact]
 	public void MiddleButtonPushesBodiesAwayFromTheBoom()
 	{
-		Battle("Level=1");
-		GameObject near = Spawn(Game.Get<waves>("waves").Solj1, 12, -8);
+		Game.Battle("Level=1");
+		GameObject near = Game.Spawn(Game.Get<waves>("waves").Solj1, 12, -8);
 		Game.Do("wait 0.1", "middle");
 		Vector2 v = near.rigidbody2D.velocity;
 		Assert.True(v.x > 0 && v.y > 0);
-		GameObject far = Spawn(Game.Get<waves>("waves").Solj1, 25, -8);
+		GameObject far = Game.Spawn(Game.Get<waves>("waves").Solj1, 25, -8);
 		Game.Do("wait 0.1", "middle");
 		Assert.Equal(0, far.rigidbody2D.velocity.magnitude);
 	}

@@ -7,53 +7,37 @@ using Xunit;
 
 public class EnemyTests
 {
-	static void Battle(params string[] prefs)
-	{
-		Game.Start("Upgrades", prefs);
-		Game.Do("click Play", "wait 0.1");
-	}
-
-	static GameObject Spawn(GameObject prefab, float x, float y, string tag)
-	{
-		GameObject go = (GameObject)Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
-		go.name += tag;
-		return go;
-	}
-
 	static string Xp(string name) { return Game.Get<Text>(name).text; }
 
 	[Fact]
 	public void WavesSpawnAtTheRightEdgeAndWalkLeft()
 	{
-		Battle("Level=3");
-		Game.Do("wait 0.5");
+		Game.Battle("Level=3");
 		Transform flyer = FindClone("Znana2");
 		Assert.InRange(flyer.position.x, 27.5f, 28);
 		Assert.Contains(flyer.position.y, new[] { -1f, 0f, 1f, 2f });
 		Assert.Equal(1.5f, flyer.GetComponent<Moving>().Movingspeed);
-		Game.Do("wait 15");
+		Game.Do("wait 14.6");
 		Transform soldier = FindClone("soljer1");
 		Assert.Equal(-8, soldier.position.y);
 		Assert.InRange(soldier.position.x, 20, 27.9f);
 
-		Battle("Level=8");
-		Game.Do("wait 0.5");
+		Game.Battle("Level=8");
 		Assert.InRange(FindClone("helicopter").position.x, 27.5f, 28);
 		Assert.Equal(1, FindClone("helicopter").position.y);
-		Battle("Level=10");
-		Game.Do("wait 22");
+		Game.Battle("Level=10");
+		Game.Do("wait 21.6");
 		Assert.Equal(4, FindClone("Znana2").GetComponent<Moving>().Movingspeed);
-		Battle("Level=16");
-		Game.Do("wait 0.5");
+		Game.Battle("Level=16");
 		Assert.True(FindClone("soljer1"));
 	}
 
 	[Fact]
 	public void EnemiesShowDamageDieAndBlowUp()
 	{
-		Battle("Level=1");
+		Game.Battle("Level=1");
 		waves w = Game.Get<waves>("waves");
-		GameObject soldier = Spawn(w.Solj1, 10, -8, "a");
+		GameObject soldier = Game.Spawn(w.Solj1, 10, -8, "a");
 		Game.Do("wait 0.1");
 		simpleLife life = soldier.GetComponent<simpleLife>();
 		life.ohh = 50;
@@ -72,7 +56,7 @@ public class EnemyTests
 		Game.Do("wait 0.2");
 		Assert.False(soldier);
 
-		GameObject jeep = Spawn(w.Jeep, 10, -8, "j");
+		GameObject jeep = Game.Spawn(w.Jeep, 10, -8, "j");
 		Game.Do("wait 0.1");
 		jeep.GetComponent<simpleLife>().life = 0;
 		WheelJoint2D wheel = jeep.GetComponentInChildren<WheelJoint2D>();
@@ -80,22 +64,22 @@ public class EnemyTests
 		Assert.False(wheel.useMotor);
 		Assert.False(jeep);
 
-		GameObject shot = Spawn(w.Znana, 10, 2, "f");
+		GameObject shot = Game.Spawn(w.Znana, 10, 2, "f");
 		Game.Do("wait 0.1");
 		shot.GetComponentInChildren<simpleLife>().life = 0;
 		Game.Do("wait 0.05");
 		Assert.False(Child(shot, "Znana"));
-		GameObject falling = Spawn(w.Znana, 10, -11, "g");
+		GameObject falling = Game.Spawn(w.Znana, 10, -11, "g");
 		Game.Do("wait 0.1");
 		Assert.False(Child(falling, "Znana"));
 		Assert.True(Game.Logged("Plan"));
 
-		GameObject head = Spawn(w.Solj1, 8, -8, "h");
+		GameObject head = Game.Spawn(w.Solj1, 8, -8, "h");
 		Game.Do("wait 0.1", "down 7.5 -7.2", "up", "wait 1");
 		Assert.Equal(10, head.GetComponent<simpleLife>().life);
 		Assert.True(GameObject.Find("HeadShootFx(Clone)"));
 
-		GameObject tilted = Spawn(w.Solj1, 14, -8, "t"), beside = Spawn(w.Solj1, 14.5f, -8, "u");
+		GameObject tilted = Game.Spawn(w.Solj1, 14, -8, "t"), beside = Game.Spawn(w.Solj1, 14.5f, -8, "u");
 		tilted.transform.eulerAngles = new Vector3(0, 0, 45);
 		Game.Do("wait 2.9");
 		Assert.Equal(45, tilted.transform.eulerAngles.z, 1);
@@ -106,7 +90,7 @@ public class EnemyTests
 	[Fact]
 	public void ParentDiesWithItsChildUnlessTheChildIsNotVip()
 	{
-		Battle("Level=1");
+		Game.Battle("Level=1");
 		foreach (string childTag in new[] { "Untagged", "NotVIP" })
 		{
 			GameObject parent = new GameObject("Armored" + childTag);
@@ -129,9 +113,9 @@ public class EnemyTests
 	[Fact]
 	public void MineBlowsOnceAndGroundFireBurns()
 	{
-		Battle("Level=1", "LineNum=1", "RocketLevel=2");
+		Game.Battle("Level=1", "LineNum=1", "RocketLevel=2");
 		waves w = Game.Get<waves>("waves");
-		GameObject first = Spawn(w.Solj1, -6.4f, -8, "m"), second = Spawn(w.Solj1, -4, -8, "n");
+		GameObject first = Game.Spawn(w.Solj1, -6.4f, -8, "m"), second = Game.Spawn(w.Solj1, -4, -8, "n");
 		Renderer light = Child(GameObject.Find("LineDef1"), "LineLight").renderer;
 		Game.Do("wait 0.1");
 		Assert.True(light.enabled);
@@ -147,7 +131,7 @@ public class EnemyTests
 		Game.Do("click TheRocketBtn", "wait 0.1", "down -2 -11", "up", "wait 1.5");
 		Transform fire = GameObject.Find("GroundFlam(Clone)").transform;
 		Assert.Equal(-11.27f, fire.position.y, 2);
-		simpleLife burning = Spawn(w.Solj1, fire.position.x, -8, "b").GetComponent<simpleLife>();
+		simpleLife burning = Game.Spawn(w.Solj1, fire.position.x, -8, "b").GetComponent<simpleLife>();
 		Game.Do("wait 1");
 		Assert.InRange(burning.life, 60, 90);
 		burning.life = 5;
@@ -162,7 +146,7 @@ public class EnemyTests
 	[Fact]
 	public void WinningAfterTheLastWaveSavesTheNextLevel()
 	{
-		Battle("Level=1", "GunReloadLevel=2", "HownNum=1");
+		Game.Battle("Level=1", "GunReloadLevel=2", "HownNum=1");
 		Game.Defend(70);
 		Assert.False(Game.Logged("YouWin"));
 		Game.Defend(10);
@@ -175,7 +159,7 @@ public class EnemyTests
 		Assert.Equal(1, PlayerPrefs.GetInt("HownNum"));
 		Assert.False(GameObject.Find("TheGameNeeds"));
 
-		Battle("Level=15", "ExPoints=900");
+		Game.Battle("Level=15", "ExPoints=900");
 		Game.Defend(420);
 		Assert.Equal(new[] { "900", "00", "900" }, new[] { Xp("OldXp"), Xp("NewXp"), Xp("TotalXp") });
 		Assert.Equal(2, PlayerPrefs.GetInt("Winner"));
@@ -197,9 +181,9 @@ public class EnemyTests
 		StandInClient.LoadFails = true;
 		try
 		{
-			Battle("Level=5", "GameCounter=3");
+			Game.Battle("Level=5", "GameCounter=3");
 			Game.Defend(130);
-			Spawn(Game.Get<waves>("waves").Solj1, -15.5f, -8, "z");
+			Game.Spawn(Game.Get<waves>("waves").Solj1, -15.5f, -8, "z");
 			Game.Do("wait 3");
 			Assert.Equal("72", Xp("NewXp"));
 			Assert.Equal(3, PlayerPrefs.GetInt("GameCounter"));

@@ -48,4 +48,26 @@ public static class Game
 				foreach (GameObject go in GameObject.FindGameObjectsWithTag(tag)) go.GetComponent<simpleLife>().life = 0;
 		}
 	}
+
+	/// <summary>A run from the shop with the given saved game, as a player starts one.</summary>
+	public static void Battle(params string[] prefs)
+	{
+		Start("Upgrades", prefs);
+		Do("click Play", "wait 0.5");
+	}
+
+	public static GameObject Spawn(GameObject prefab, float x, float y, string nameTag = "")
+	{
+		GameObject go = (GameObject)Object.Instantiate(prefab, new Vector3(x, y, 0), Quaternion.identity);
+		go.name += nameTag;
+		return go;
+	}
+
+	/// <summary>The weapon NAME in hand, not launched yet.</summary>
+	public static Shooting Held(string name)
+	{
+		foreach (GameObject go in GameObject.FindGameObjectsWithTag("weapon"))
+			if (go.name == name + "(Clone)" && !go.GetComponent<Shooting>().lunched) return go.GetComponent<Shooting>();
+		return null;
+	}
 }

@@ -5,13 +5,6 @@ using Xunit;
 
 public class SlipTests
 {
-	static Shooting Held(string name)
-	{
-		foreach (GameObject go in GameObject.FindGameObjectsWithTag("weapon"))
-			if (go.name == name + "(Clone)" && !go.GetComponent<Shooting>().lunched) return go.GetComponent<Shooting>();
-		return null;
-	}
-
 	[Fact]
 	public void M75RocketReloadsAndIsBackInHand()
 	{
@@ -22,7 +15,7 @@ public class SlipTests
 		Assert.True(GameObject.Find("TheRocketLod"));
 		Assert.Equal(EventAction.PlaySound, EventManager.Instance.State("M75/Lunch on Rocket_M75(Clone)"));
 		Game.Do("wait 3.75");
-		Assert.NotNull(Held("Rocket_M75"));
+		Assert.NotNull(Game.Held("Rocket_M75"));
 	}
 
 	[Fact]
@@ -37,7 +30,7 @@ public class SlipTests
 		Game.Do("wait 1");
 		Assert.Equal(0, soldier.GetComponent<simpleLife>().life);
 		Assert.True(Game.Logged("Hit/Gun/Week"));
-		Assert.NotNull(Held("Qhool_Bullet"));
+		Assert.NotNull(Game.Held("Qhool_Bullet"));
 	}
 
 	[Fact]
