@@ -208,7 +208,7 @@ namespace UnityEngine
 			}
 		}
 
-		Vector3 lossyScale { get { return parent == null ? localScale : Vector3.Scale(parent.lossyScale, localScale); } }
+		internal Vector3 lossyScale { get { return parent == null ? localScale : Vector3.Scale(parent.lossyScale, localScale); } }
 
 		public Vector3 position
 		{
@@ -235,7 +235,6 @@ namespace UnityEngine
 		}
 
 		public Vector3 up { get { return rotation * Vector3.up; } }
-		internal Vector3 scale { get { return lossyScale; } }
 
 		public void Translate(float x, float y, float z) { position = position + rotation * new Vector3(x, y, z); }
 

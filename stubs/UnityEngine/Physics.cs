@@ -28,7 +28,7 @@ namespace UnityEngine
 		public bool isTrigger;
 		public Vector2 offset;
 
-		internal Vector2 center { get { Vector3 s = transform.scale; return (Vector2)transform.position + new Vector2(offset.x * s.x, offset.y * s.y); } }
+		internal Vector2 center { get { Vector3 s = transform.lossyScale; return (Vector2)transform.position + new Vector2(offset.x * s.x, offset.y * s.y); } }
 		internal Rigidbody2D body { get { return gameObject.GetComponentInParent<Rigidbody2D>(); } }
 		internal virtual bool Contains(Vector2 p) { return false; }
 		internal virtual float Distance(Vector2 p) { return 0; }
@@ -40,7 +40,7 @@ namespace UnityEngine
 	{
 		public Vector2 size = new Vector2(1, 1);
 
-		internal Vector2 half { get { Vector3 s = transform.scale; return new Vector2(Math.Abs(size.x * s.x) / 2, Math.Abs(size.y * s.y) / 2); } }
+		internal Vector2 half { get { Vector3 s = transform.lossyScale; return new Vector2(Math.Abs(size.x * s.x) / 2, Math.Abs(size.y * s.y) / 2); } }
 		internal override bool Contains(Vector2 p) { return Distance(p) <= 0; }
 		internal override float Distance(Vector2 p)
 		{
@@ -75,7 +75,7 @@ namespace UnityEngine
 	{
 		public float radius = 0.5f;
 
-		float worldRadius { get { Vector3 s = transform.scale; return radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y)); } }
+		float worldRadius { get { Vector3 s = transform.lossyScale; return radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y)); } }
 		internal override bool Contains(Vector2 p) { return Distance(p) <= 0; }
 		internal override float Distance(Vector2 p) { return Math.Max((p - center).magnitude - worldRadius, 0); }
 		internal override bool Overlaps(Collider2D other) { return other.Distance(center) <= worldRadius; }
@@ -93,7 +93,6 @@ namespace UnityEngine
 	public class Collision2D
 	{
 		public GameObject gameObject;
-		public Collider2D collider;
 	}
 
 	public struct RaycastHit2D
