@@ -44,4 +44,14 @@ public class SlipTests
 		Game.Do("click Restart_btn", "wait 35");
 		Assert.Equal("4", Game.Get<Text>("NewXp").text);
 	}
+
+	[Fact]
+	public void WinAfterALossAndRestartAddsToTheSavedTotal()
+	{
+		Game.Start("TheNewGameplay", "ExPoints=1000");
+		Game.Do("wait 35", "click Restart_btn");
+		Game.Defend(80);
+		Assert.Equal("1404", Game.Get<Text>("TotalXp").text);
+		Assert.Equal(1404, PlayerPrefs.GetInt("ExPoints"));
+	}
 }
