@@ -169,11 +169,9 @@ public partial class waves : MonoBehaviour {
 		yield return new WaitForSeconds(9.5f);
 		NewEnimPref = Jeep;
 		NewEnimy ();
-		for (int i = 1; i < 2; i++) {
-			yield return new WaitForSeconds(1.5f);
-			NewEnimPref = Jeep;
-			NewEnimy ();
-		}
+		yield return new WaitForSeconds(1.5f);
+		NewEnimPref = Jeep;
+		NewEnimy ();
 		FinalWave = true;
 	}
 
@@ -568,7 +566,7 @@ public partial class waves : MonoBehaviour {
 
 		yield return new WaitForSeconds(9);
 		for (int i = 0; i < 7; i++) {
-			NewEnimPref = Solj3;
+			NewEnimPref = Solj1;
 			NewEnimy ();
 			yield return new WaitForSeconds(0.5f);
 		}
