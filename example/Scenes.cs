@@ -151,7 +151,9 @@ public static class Scenes
 	{
 		Backer();
 		FromeHelpTo skip = Next("Skip", "Upgrades", 0);
-		Obj("StoryBoard").AddComponent<toGame>().Skip = skip.gameObject;
+		GameObject board = Obj("StoryBoard");
+		Box<BoxCollider2D>(board, 36, 20);
+		board.AddComponent<toGame>().Skip = skip.gameObject;
 	}
 
 	// ---- the shop ----
@@ -305,7 +307,9 @@ public static class Scenes
 
 	static GameObject Flyer(string name, string child, float life, float speed, float height, GameObject boomFire)
 	{
-		GameObject go = Obj(name);
+		GameObject go = Art(name, 0, 0, null, false);
+		go.AddComponent<Rigidbody2D>().isKinematic = true;
+		go.AddComponent<simpleLife>();
 		go.AddComponent<Moving>().Movingspeed = speed;
 		GameObject plan = Art(child, 0, 0, go);
 		plan.tag = "Plan";
@@ -396,7 +400,8 @@ public static class Scenes
 		deads.AddComponent<Destroy>().DestroyAfter = 2;
 		hits[2] = Prefab(deads);
 
-		GameObject lineBoom = Fx("LineBoom", 1);
+		GameObject lineBoom = Prefab(Art("LineBoom", 0, 0));
+		lineBoom.AddComponent<BoomDie>();
 		DoShake shake = lineBoom.AddComponent<DoShake>();
 		shake.Shaker = 0.3f;
 		shake.ShakerTime = 0.5f;

@@ -104,7 +104,7 @@ public class BattleTests
 		Assert.True(Game.Logged("Hit/Gun/Week"));
 		Assert.Equal(50, soldier.life);
 
-		simpleLife flyer = Game.Spawn(w.Znana, 0, 2).GetComponentInChildren<simpleLife>();
+		simpleLife flyer = Game.Spawn(w.Znana, 0, 2).GetComponentInChildren<SinWave>().GetComponent<simpleLife>();
 		Game.Do("wait 0.1");
 		flyer.GetComponentInParent<Moving>().Movingspeed = 0;
 		Game.Do("down " + flyer.transform.position.x + " " + flyer.transform.position.y, "up", "wait 1");

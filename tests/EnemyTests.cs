@@ -66,9 +66,11 @@ public class EnemyTests
 
 		GameObject shot = Game.Spawn(w.Znana, 10, 2, "f");
 		Game.Do("wait 0.1");
-		shot.GetComponentInChildren<simpleLife>().life = 0;
+		Child(shot, "Znana").GetComponent<simpleLife>().life = 0;
 		Game.Do("wait 0.05");
 		Assert.False(Child(shot, "Znana"));
+		Game.Do("wait 1.3");
+		Assert.False(shot);
 		GameObject falling = Game.Spawn(w.Znana, 10, -11, "g");
 		Game.Do("wait 0.1");
 		Assert.False(Child(falling, "Znana"));

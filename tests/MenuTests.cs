@@ -85,6 +85,9 @@ public class MenuTests
 		Game.Start("story", "Level=3");
 		Game.Do("wait 0.1", "click Skip");
 		Assert.Equal("Upgrades", Application.loadedLevelName);
+		Game.Start("story", "Level=2");
+		Game.Do("wait 0.1", "click StoryBoard");
+		Assert.Equal("UpgradeHelp", Application.loadedLevelName);
 
 		Game.Start("Winner", "Winner=2");
 		Assert.False(Game.Get<SpriteRenderer>("WinnerArt").enabled);
