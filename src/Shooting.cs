@@ -343,6 +343,7 @@ public class Shooting : MonoBehaviour {
 		// out WaitForBoom.
 		if (lunched && !ItsUsed) 
 		{  
+			ItsUsed = true;
 			thatHetted = coll.gameObject;
 			 HittedLife = thatHetted.GetComponent("simpleLife") as simpleLife;
 			HitSound();

@@ -111,6 +111,15 @@ public class BattleTests
 		Assert.Equal(80, flyer.life);
 		Assert.True(Game.Logged("Hit/Gun/Tank"));
 
+		// A shot that waits before it goes off counts only the first body it touches.
+		Object.Destroy(soldier.gameObject);
+		simpleLife first = Game.Spawn(w.Solj1, 0, -8, "c").GetComponent<simpleLife>(), behind = Game.Spawn(w.Solj1, 0.8f, -8.2f, "d").GetComponent<simpleLife>();
+		Game.Do("wait 1.1");
+		Game.Held("GunPolt").WaitForBoom = 0.3f;
+		Game.Do("down 0 -8.6", "up", "wait 1");
+		Assert.Equal(50, first.life);
+		Assert.Equal(100, behind.life);
+
 		// Named apart, as waves.NewEnimy names its spawns.
 		GameObject a = Game.Spawn(w.Solj1, 6, -8), b = Game.Spawn(w.Solj1, 7.2f, -8);
 		a.name += "a";

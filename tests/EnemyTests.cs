@@ -130,6 +130,8 @@ public class EnemyTests
 		Game.Do("wait 2");
 		Assert.True(second.GetComponent<simpleLife>().life > 0);
 
+		// The rocket goes off on the first thing it touches: out of its way, it reaches the ground.
+		Object.Destroy(second);
 		Game.Do("click TheRocketBtn", "wait 0.1", "down -2 -11", "up", "wait 1.5");
 		Transform fire = GameObject.Find("GroundFlam(Clone)").transform;
 		Assert.Equal(-11.27f, fire.position.y, 2);
