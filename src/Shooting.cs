@@ -597,9 +597,8 @@ public class Shooting : MonoBehaviour {
 		{
 
 	
-			// Matches the ray hit to the overlapped collider by name, so objects sharing a name
-			// can take each other's hits, and one object may be hit several times.
-			if( cc.collider != null && cc.collider.name.Contains(c.name))
+			// Matches the ray hit to the overlapped collider itself.
+			if( cc.collider != null && cc.collider == c)
 			{
 				float dist;
 				

@@ -138,6 +138,27 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void BlastDamagesEachTargetByItsOwnDistance()
+	{
+		// waves names its spawns by time, so one name can hold another ("…3" in "…3.5").
+		float[] lives = new float[2];
+		string[] behindNames = { "3.5", "4" };
+		for (int i = 0; i < 2; i++)
+		{
+			Game.Battle("Level=1", "LuncherLevel=1");
+			waves w = Game.Get<waves>("waves");
+			Game.Do("click TheLucherBtn", "wait 0.1");
+			Game.Spawn(w.Solj1, 0, -8, "d");
+			simpleLife near = Game.Spawn(w.Solj1, 2.5f, -8, "3").GetComponent<simpleLife>();
+			Game.Spawn(w.Solj1, 3.5f, -8, behindNames[i]);
+			Game.Do("down 0 -8", "up", "wait 1.5");
+			lives[i] = near.life;
+		}
+		Assert.True(lives[0] < 100);
+		Assert.Equal(lives[1], lives[0]);
+	}
+
+	[Fact]
 	public void ReloadBringsTheWeaponBackAndButtonsSwitchIt()
 	{
 		Game.Battle("Level=1", "RocketLevel=1", "LuncherLevel=2");
