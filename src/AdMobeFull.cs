@@ -36,12 +36,12 @@ public class AdMobeFull : MonoBehaviour
         }
 
         /// <summary>
-        /// Shows only if loading already finished. Loaded stays true after the first show, since
-        /// nothing here sets it back.
+        /// Shows only if loading already finished. Loaded tells whether this call showed the ad.
         /// </summary>
         public void ShowFullAds()
         {
 
+            Loaded = false;
             if (interstitial.IsLoaded())
             {
                 interstitial.Show();

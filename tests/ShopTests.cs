@@ -97,6 +97,12 @@ public class ShopTests
 			Assert.True(Game.Logged("AdMob: interstitial shown"));
 			Assert.Equal(1, Shop().AbabelNum + Shop().HownNum + Shop().LineNum);
 
+			// The timed interstitial has been shown already, so there is none left to earn the reward.
+			Game.Start("Upgrades", "ExPoints=100", "Level=3");
+			Game.Do("wait 30.1", "click AdButton", "wait 0.1");
+			Assert.Equal("You Need Internet Connection", Text("AdText"));
+			Assert.Equal(0, Shop().AbabelNum + Shop().HownNum + Shop().LineNum);
+
 			StandInClient.LoadFails = true;
 			Game.Start("Upgrades", "ExPoints=100", "Level=3");
 			Game.Do("click AdButton", "wait 0.1");

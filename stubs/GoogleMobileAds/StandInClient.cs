@@ -1,6 +1,6 @@
 // Stand-in for the AdMob plugin's platform client (no ad service here): keeps a banner's shown,
-// hidden or destroyed state and an interstitial's loaded and shown state, and prints what it
-// does. A test can set LoadFails to make every load fail.
+// hidden or destroyed state and an interstitial's loaded and shown state (a shown one is spent),
+// and prints what it does. A test can set LoadFails to make every load fail.
 using GoogleMobileAds.Api;
 using UnityEngine;
 
@@ -39,7 +39,7 @@ namespace GoogleMobileAds.Common
 		public void ShowBannerView() { Say("shown"); }
 		public void HideBannerView() { Say("hidden"); }
 		public void DestroyBannerView() { Say("destroyed"); }
-		public void ShowInterstitial() { Say("shown"); }
+		public void ShowInterstitial() { loaded = false; Say("shown"); }
 		public void DestroyInterstitial() { loaded = false; Say("destroyed"); }
 	}
 }
