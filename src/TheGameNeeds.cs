@@ -351,6 +351,7 @@ if(LuncherLevel == 1)
 		
 			int TotalExPoints = OldExPoints + NewExPoints;
 			TotalXp.text = TotalExPoints.ToString ();
+			ExPoints = TotalExPoints;
 			
 		PlayerPrefs.SetInt("ExPoints", TotalExPoints);
 

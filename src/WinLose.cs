@@ -45,8 +45,8 @@ public bool winner;
 	//Someone send the ending
 	public void ending() {
 		// Only a recorded win saves the new upgrades; destroying the holder one second later lets
-		// the save run first.
-		if (winner){
+		// the save run first. A win that youWin already saved has destroyed the holder.
+		if (winner && TheGameNeeds){
 			TheGameNeeds.setNewupgrades();
 			Destroy(TheGameNeeds.gameObject, 1f);
 		}else{

@@ -162,6 +162,10 @@ public class EnemyTests
 		Assert.Equal(2, PlayerPrefs.GetInt("GunReloadLevel"));
 		Assert.Equal(1, PlayerPrefs.GetInt("HownNum"));
 		Assert.False(GameObject.Find("TheGameNeeds"));
+		// youWin has saved the win; an ending() after it saves nothing more.
+		Game.Get<WinLose>("WinLose").ending();
+		Assert.Equal(2, PlayerPrefs.GetInt("Level"));
+		Assert.Equal(400, PlayerPrefs.GetInt("ExPoints"));
 
 		Game.Battle("Level=15", "ExPoints=900");
 		Game.Defend(420);
