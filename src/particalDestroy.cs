@@ -60,8 +60,10 @@ public class particalDestroy : MonoBehaviour {
 	{
 		
 		// Waits the particle lifetime so particles already in flight finish before the object is
-		// removed; needs a ParticleSystem child.
-		float Timer = ThePart.startLifetime;
+		// removed; without a ParticleSystem it goes at once.
+		float Timer = 0;
+		if (haveParticle){
+		Timer = ThePart.startLifetime;}
 		yield return new WaitForSeconds(Timer);
 		Destroy(gameObject);
 	}

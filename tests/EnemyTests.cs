@@ -71,6 +71,10 @@ public class EnemyTests
 		Assert.False(Child(shot, "Znana"));
 		Game.Do("wait 1.3");
 		Assert.False(shot);
+		GameObject dust = new GameObject("DustBoom");
+		dust.AddComponent<particalDestroy>();
+		Game.Do("wait 0.1");
+		Assert.False(dust);
 		GameObject falling = Game.Spawn(w.Znana, 10, -11, "g");
 		Game.Do("wait 0.1");
 		Assert.False(Child(falling, "Znana"));
