@@ -116,10 +116,10 @@ public class TheShootAim : MonoBehaviour {
 				
 				weapon = GameObject.FindWithTag("weapon");
 			}//End if
-			else if(weapon != null)
+			if(weapon != null)
 			{
 				Shooting2 = weapon.GetComponent<Shooting>();
-			}//End else If
+			}//End If
 			
 		}//End HownPower
 	}//End os Mouse down
@@ -152,9 +152,8 @@ public class TheShootAim : MonoBehaviour {
 				HownPowerForce = false;
 			}
 
-		// AimDot2 is looked up in Start only if "aimDot" exists. Without it this line throws on
-		// every release.
-		if(AimDot2.power)
+		// AimDot2 is looked up in Start only if "aimDot" exists.
+		if(AimDot2 && AimDot2.power)
 		{
 			AimDot2.power = false;
 			GameCont2.HownE();

@@ -1,3 +1,4 @@
+using System.Reflection;
 using Fabric;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -159,6 +160,23 @@ public class BattleTests
 	}
 
 	[Fact]
+	public void ReleaseWorksWithoutTheAimDot()
+	{
+		// TheShootAim.Start lets a scene go without aimDot (Aming, which also looks it up, throws).
+		Game.Start("main");
+		Host.Register("NoAimDot", () =>
+		{
+			typeof(Scenes).GetMethod("Battle", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { 1 });
+			GameObject.Find("aimDot").SetActive(false);
+		});
+		Host.Load("NoAimDot");
+		Shooting gun = Game.Held("GunPolt");
+		Game.Do("down 5 -8", "up");
+		Assert.True(gun.lunched);
+		Assert.False(Game.Logged("exception in TheShootAim"));
+	}
+
+	[Fact]
 	public void ReloadBringsTheWeaponBackAndButtonsSwitchIt()
 	{
 		Game.Battle("Level=1", "RocketLevel=1", "LuncherLevel=2");
@@ -215,6 +233,15 @@ public class BattleTests
 		Game.Do("click HownBtn", "down 8 -8", "up", "wait 0.1");
 		Assert.True(GameObject.Find("Hown(Clone)"));
 		Assert.False(Game.Get<Button>("HownBtn").enabled);
+
+		// With a shot still in the air, the strike's release goes to the first weapon found, not
+		// to the gun in hand.
+		Game.Battle("Level=1", "HownNum=1");
+		Game.Do("down -5 15", "up", "wait 1.1");
+		Shooting held = Game.Held("GunPolt");
+		Game.Do("click HownBtn", "down 4 -8", "up");
+		Assert.True(GameObject.Find("Hown(Clone)"));
+		Assert.False(held.lunched);
 	}
 
 	[Fact]
