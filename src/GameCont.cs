@@ -208,12 +208,13 @@ public class GameCont : MonoBehaviour
 // Update is called once per frame
 void Update ()
 	{
-        // The power bar grows by 0.008 per frame, so it reaches full scale after 125 frames, about
-        // 2 seconds at 60 fps; at full scale the shot fires without the button being released.
+        // The power bar grows by 0.48 per second (0.008 a frame at 60 fps), so it reaches full scale
+        // after about 2 seconds at any frame rate; at full scale the shot fires without the button
+        // being released.
         if(gameObject.name == "ContBtn" && theShootSt)
 		{
 			GameObject TheUIElements =  GameObject.Find("PowerLine") ;
-			ThePowerLineX = ThePowerLineX + 0.008f;
+			ThePowerLineX = ThePowerLineX + 0.48f * Time.deltaTime;
 			TheUIElements.transform.localScale = new Vector3(ThePowerLineX, 1 , 1);
 			if(ThePowerLineX >= 1)
 			{

@@ -93,6 +93,16 @@ public class BattleTests
 		Game.Do("wait 0.2");
 		Assert.True(gun.lunched);
 		Assert.InRange(gun.Force, 66f, 68f);
+
+		// At 30 frames a second the bar fills in the same time, for the same force.
+		Game.Battle("Level=1");
+		Application.targetFrameRate = 30;
+		gun = Game.Held("GunPolt");
+		Game.Do("press ContBtn", "wait 2");
+		Assert.False(gun.lunched);
+		Game.Do("wait 0.2");
+		Assert.True(gun.lunched);
+		Assert.InRange(gun.Force, 66f, 68f);
 	}
 
 	[Fact]

@@ -167,7 +167,7 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1;
 		internal static double now, levelStart, real;
-		public static float deltaTime { get { return timeScale / 60f; } }
+		public static float deltaTime { get { return timeScale / Application.FrameRate; } }
 		public static float time { get { return (float)now; } }
 		public static float timeSinceLevelLoad { get { return (float)(now - levelStart); } }
 		public static float realtimeSinceStartup { get { return (float)real; } }
@@ -185,6 +185,9 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static string loadedLevelName = "";
+		/// <summary>Frames a second of game time at timeScale 1; 60 while it is not set (-1).</summary>
+		public static int targetFrameRate = -1;
+		internal static int FrameRate { get { return targetFrameRate > 0 ? targetFrameRate : 60; } }
 		public static void LoadLevel(string name) { Host.pendingScene = name; }
 		public static void Quit() { Host.Print("Application.Quit"); Host.quit = true; }
 	}
