@@ -31,13 +31,11 @@ public class FlamCont : MonoBehaviour
 
         foreach (ParticleEmitter emitr in fires)
         {
-            // The sorting layer is applied only to the first emitter, because the flag is set
-            // after one pass.
+            // The sorting layer is applied to every emitter on the first pass.
             if (!Seted)
             {
                 emitr.GetComponent<Renderer>().sortingLayerName = "ForGround";
                 emitr.GetComponent<Renderer>().sortingOrder = -3;
-                Seted = true;
             }
                 if (SetOnFire)
             {
@@ -51,6 +49,7 @@ public class FlamCont : MonoBehaviour
             }
 
         }
+        Seted = true;
     }
     /// <summary>
     /// Burns for 5 seconds, then waits 5 more so the particles can fade before the object is

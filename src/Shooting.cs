@@ -354,7 +354,8 @@ public class Shooting : MonoBehaviour {
 
 	private void Reloader()
 	{
-		StartCoroutine(HandShake());
+		// Runs on UIControl, so the kick ends even when this shot is destroyed first.
+		UIControl.StartCoroutine(HandShake());
 
 		if (gameObject.name == "Graned(Clone)" || gameObject.name == "Rocket_M75(Clone)" || gameObject.name == "Rocket_R200(Clone)" || gameObject.tag == "Power") {
 						UIControl.StartCoroutine ("RocketReload");
