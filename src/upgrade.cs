@@ -196,6 +196,8 @@ public class upgrade : MonoBehaviour
 			GunReloadLevel=0;
 		}else if(GunLevel < 3 && ExPoints < toAk)
 		{NoXp();}
+		else if(GunLevel == 2 && ExPoints < toGhool)
+		{NoXp();}
 	}
 	/// <summary>
 	/// Rocket tiers go 0→1 for toRock, 1→2 for toM75 and 2→3 for toR200. At level 3 none of the
