@@ -11,6 +11,7 @@ public GameObject menu;
 public GameObject restartPtn;
 private TheGameNeeds TheGameNeeds;
 public bool winner;
+bool loser;
 
 	// Use this for initialization
 	void Start () {
@@ -36,7 +37,9 @@ public bool winner;
 	 	simpleLife = other.gameObject.GetComponent<simpleLife>();
 	   	if (simpleLife)
 	   	{
-			if (simpleLife.life > 0){
+			// One loss a round, however many units get through.
+			if (simpleLife.life > 0 && !loser){
+				loser = true;
 				StartCoroutine(youLose());
 			}
       	}

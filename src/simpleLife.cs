@@ -106,7 +106,7 @@ public class simpleLife : MonoBehaviour {
 		// tagged "NotVIP".
 		if(hasChild && !Deing){
 			foreach(simpleLife aloooo in simpleLife2){
-				if(aloooo && aloooo.life <=0 && aloooo.gameObject.tag!="NotVIP"){
+				if(aloooo && aloooo.life <=0 && aloooo.gameObject.tag!="NotVIP" && !Deing){
 					StartCoroutine(Dieing());
 				}
 			}
