@@ -106,9 +106,9 @@ public class GameCont : MonoBehaviour
         
 		// Everything in this block needs the TheGameNeeds object; without it the body parts stay
 		// null, and the later calls to ZeroOutTheBarts and AllGunE would fail on TheGameNeeds.
-		GameObject Theone = GameObject.Find ("TheGameNeeds");
-		if (Theone) {
-			TheGameNeeds = Theone.GetComponent<TheGameNeeds> ();
+		GameObject TheGameNeedsObj = GameObject.Find ("TheGameNeeds");
+		if (TheGameNeedsObj) {
+			TheGameNeeds = TheGameNeedsObj.GetComponent<TheGameNeeds> ();
 			TheGameNeeds.GameOver = false;
 			TheGameNeeds.setUpRealoadSpeed ();
 			
@@ -133,21 +133,21 @@ public class GameCont : MonoBehaviour
 			Legs = GameObject.Find("Legs");
 			Legs2 = GameObject.Find("Legs2");
 			Legs3 = GameObject.Find("Legs3");
-			GameObject tempgoneun1 = GameObject.Find ("LineDef1");
-			GameObject tempgoneun2 = GameObject.Find ("LineDef2");
-			GameObject tempgoneun3 = GameObject.Find ("LineDef3");
+			GameObject LineDef1 = GameObject.Find ("LineDef1");
+			GameObject LineDef2 = GameObject.Find ("LineDef2");
+			GameObject LineDef3 = GameObject.Find ("LineDef3");
 			
 			// LineDef counts how many LineDef objects stay visible: 0 hides all three, 1 keeps
 			// only the first, 2 keeps the first two, and any other value keeps all three.
 			if (TheGameNeeds.LineDef == 0) {
-				tempgoneun1.SetActive (false);
-				tempgoneun2.SetActive (false);
-				tempgoneun3.SetActive (false);
+				LineDef1.SetActive (false);
+				LineDef2.SetActive (false);
+				LineDef3.SetActive (false);
 			} else if (TheGameNeeds.LineDef == 1) {
-				tempgoneun2.SetActive (false);
-				tempgoneun3.SetActive (false);
+				LineDef2.SetActive (false);
+				LineDef3.SetActive (false);
 			} else if (TheGameNeeds.LineDef == 2) {
-				tempgoneun3.SetActive (false);
+				LineDef3.SetActive (false);
 			}
 		}
 		if (Head) {
@@ -160,11 +160,11 @@ public class GameCont : MonoBehaviour
 		win = GameObject.Find ("UWin");
 		Fall = GameObject.Find ("ULose");
         
-		GameObject Canvaes =  GameObject.Find ("UIPanel");
+		GameObject UIPanel =  GameObject.Find ("UIPanel");
 
-		if(Canvaes){
+		if(UIPanel){
 
-			UIControl = Canvaes.GetComponent<UIControl>();
+			UIControl = UIPanel.GetComponent<UIControl>();
 
 		}
 		
@@ -177,23 +177,22 @@ public class GameCont : MonoBehaviour
 
 			Vector3 tempv;
 			Quaternion tempq = Quaternion.Euler (0, 0, 0);
-			GameObject tempgoneun1;
 			// Levels 1 to 5 use ground1, 6 to 10 use ground2, and 11 and above use ground3, each
 			// with its own GazaMan start position; levels below 1 also fall into the first branch.
 			if (TheGameNeeds.Level <= 5) {
 				tempv = new Vector3 (-5.68f, -4.43f, 0);
-				tempgoneun1 = Instantiate (ground1, tempv, tempq)as GameObject;
+				Instantiate (ground1, tempv, tempq);
                 GazaMan.transform.position = new Vector3(-20.18f, -5.06f, 0);
                 }
 			else if (TheGameNeeds.Level > 5 && TheGameNeeds.Level <= 10) {
 				tempv = new Vector3 (-5.05f, -4.49f, 0);
-				tempgoneun1 =Instantiate (ground2, tempv, tempq)as GameObject;
+				Instantiate (ground2, tempv, tempq);
                 GazaMan.transform.position = new Vector3(-20.45f, -8.26f, 0);
 
             }
 			else if (TheGameNeeds.Level >= 11) {
 				tempv = new Vector3 (-5.36f, -3.53f, 0);
-				tempgoneun1 =Instantiate (ground3, tempv, tempq)as GameObject;
+				Instantiate (ground3, tempv, tempq);
                 GazaMan.transform.position = new Vector3(-20.22f, -7.76f, 0);
             }
 
@@ -511,16 +510,16 @@ void Update ()
 		
 		
 		// Removes weapons that are still held; projectiles already launched keep flying.
-		GameObject[] walls = GameObject.FindGameObjectsWithTag("weapon");
+		GameObject[] weapons = GameObject.FindGameObjectsWithTag("weapon");
 		
-		foreach (GameObject wall in walls)
+		foreach (GameObject weapon in weapons)
 		{
 			
-			Shooting2 = wall.GetComponent<Shooting>();
+			Shooting2 = weapon.GetComponent<Shooting>();
 			
 			if (Shooting2 && !Shooting2.lunched) {
 				
-				Destroy(wall);
+				Destroy(weapon);
 
 			}
 			

@@ -46,9 +46,9 @@ public class MassExplosion : MonoBehaviour
 				
 				// Depends only on upBoom and boomRadius, so every object gets the same upward
 				// impulse. Example: upBoom 1, boomRadius 4 gives 0.75.
-				float invertedExplosionDistanc1e = 1.0f - (upBoom / boomRadius);
+				float invertedUpDistance = 1.0f - (upBoom / boomRadius);
 					
-				Vector3 finalForce2 = Vector2.up * boomForce * invertedExplosionDistanc1e;
+				Vector3 finalForce2 = Vector2.up * boomForce * invertedUpDistance;
 				thisObject.rigidbody2D.AddForce (finalForce2,ForceMode2D.Impulse);
 				}
 			}
@@ -88,8 +88,8 @@ public class MassExplosion : MonoBehaviour
 			
 			body.AddForce(finalForce);
 			
-					float invertedExplosionDistanc1e = 1.0f - (upBoom / boomRadius);
-				Vector3 finalForce2 = Vector2.up * boomForce * invertedExplosionDistanc1e;
+					float invertedUpDistance = 1.0f - (upBoom / boomRadius);
+				Vector3 finalForce2 = Vector2.up * boomForce * invertedUpDistance;
 			
 			body.AddForce(finalForce2);
 

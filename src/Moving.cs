@@ -19,8 +19,8 @@ public class Moving : MonoBehaviour
         walk =this.gameObject.GetComponentInChildren<Animator>();
         SinWave = this.gameObject.GetComponentInChildren<SinWave>();
 
-		GameObject Theone = GameObject.Find ("TheGameNeeds");
-		TheGameNeeds = Theone.GetComponent<TheGameNeeds> ();
+		GameObject TheGameNeedsObj = GameObject.Find ("TheGameNeeds");
+		TheGameNeeds = TheGameNeedsObj.GetComponent<TheGameNeeds> ();
 
 		if(walk)
 		{

@@ -54,8 +54,8 @@ public class simpleLife : MonoBehaviour {
 		
 		// GetComponentsInChildren also returns this component, so hasChild is overwritten on every
 		// pass and the last entry in the list decides it.
-		foreach(simpleLife aloooo in simpleLife2){
-			if(gameObject.name !=aloooo.gameObject.name){
+		foreach(simpleLife sLife in simpleLife2){
+			if(gameObject.name !=sLife.gameObject.name){
 				
 				hasChild=true;
 			}else{
@@ -105,8 +105,8 @@ public class simpleLife : MonoBehaviour {
 		// A parent dies as soon as any child simpleLife reaches zero life, unless that child is
 		// tagged "NotVIP".
 		if(hasChild && !Deing){
-			foreach(simpleLife aloooo in simpleLife2){
-				if(aloooo && aloooo.life <=0 && aloooo.gameObject.tag!="NotVIP" && !Deing){
+			foreach(simpleLife sLife in simpleLife2){
+				if(sLife && sLife.life <=0 && sLife.gameObject.tag!="NotVIP" && !Deing){
 					StartCoroutine(Dieing());
 				}
 			}

@@ -34,8 +34,8 @@ public class upgrade : MonoBehaviour
 		GameObject Tgn = GameObject.Find ("TheGameNeeds");
 		TheGameNeeds =Tgn.GetComponent<TheGameNeeds> ();
 
-		GameObject UiZeroOne = GameObject.Find ("Canvas");
-		UiSetUp = UiZeroOne.GetComponent<UiSetUp> ();
+		GameObject Canvas = GameObject.Find ("Canvas");
+		UiSetUp = Canvas.GetComponent<UiSetUp> ();
 
 		// Also plays the "Undo" sound on scene start, since ResetToSaved always posts it.
 		ResetToSaved ();
