@@ -98,8 +98,6 @@ public class Aming : MonoBehaviour {
 		// ShootingReady keeps the last weapon found, even from an earlier frame, so rotation can
 		// follow a weapon no longer in the loop.
 		if (ShootingReady != null && !StopTheHead && ShootingReady.tuch) {	
-			Vector3 screenPosition = Input.mousePosition;
-			screenPosition.z = 0f; 			
 			Ray ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 			// Looking at a far point along the mouse ray, with -forward as up, turns the object
 			// toward the cursor in the 2D plane.

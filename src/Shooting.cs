@@ -277,9 +277,9 @@ public class Shooting : MonoBehaviour {
 		}
 				if (ShootFx) {
 						if (ShootFxPos) {
-								GameObject ShootFxPosClone = Instantiate (ShootFx, ShootFxPos.position, ShootFxPos.rotation) as GameObject;
+								Instantiate (ShootFx, ShootFxPos.position, ShootFxPos.rotation);
 						} else {
-								GameObject ShootFxPosClone = Instantiate (ShootFx, transform.position, transform.rotation) as GameObject;
+								Instantiate (ShootFx, transform.position, transform.rotation);
 						}
 				}	
 				lunched = true;
@@ -345,7 +345,7 @@ public class Shooting : MonoBehaviour {
 		{  
 			ItsUsed = true;
 			thatHetted = coll.gameObject;
-			 HittedLife = thatHetted.GetComponent("simpleLife") as simpleLife;
+			 HittedLife = thatHetted.GetComponent<simpleLife>();
 			HitSound();
 			StartCoroutine(BoomBoom());
 			hitted = true;
@@ -583,7 +583,7 @@ public class Shooting : MonoBehaviour {
 				foreach (Collider2D c in hitColliders)
 				{
 						GameObject inRange = c.gameObject;
-						simpleLife = inRange.GetComponent("simpleLife") as simpleLife;		
+						simpleLife = inRange.GetComponent<simpleLife>();		
 						if (simpleLife == null) {
 								continue;
 						}
@@ -700,7 +700,7 @@ public class Shooting : MonoBehaviour {
 		if (AllDeads > 1)
 		{
 			Quaternion TheRotationer = Quaternion.Euler(0,0, 0f);
-			GameObject DeadsConFxx = Instantiate(DeadsConFx, transform.position + new Vector3(0,8), TheRotationer) as GameObject;
+			Instantiate(DeadsConFx, transform.position + new Vector3(0,8), TheRotationer);
 		}
 
 		Destroy(gameObject);

@@ -44,7 +44,6 @@ public class SinWave : MonoBehaviour {
 		{
 			if(gameObject.name.Contains("Znana"))
 			{
-				Color color = renderer.material.color;
 				if(zananaDown.renderer.material.color.a > 0)
 				{
 						renderer.enabled = true;
@@ -75,7 +74,6 @@ public class SinWave : MonoBehaviour {
 			if(gameObject.name.Contains("Znana"))
 			{
 				Color color = renderer.material.color;
-				Color zananaDownColor = zananaDown.renderer.material.color;
 				if(color.a > 0)
 				{
 						renderer.enabled = false;

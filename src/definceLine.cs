@@ -59,7 +59,7 @@ public class definceLine : MonoBehaviour {
 				LineLight.renderer.enabled = true;
 
 	Fabric.EventManager.Instance.PostEvent("Hit/Rocket/Tank", gameObject);
-	 	GameObject LineBoom = Instantiate(LineBoom2, this.transform.position, this.transform.rotation) as GameObject;
+	 	Instantiate(LineBoom2, this.transform.position, this.transform.rotation);
 		// Hiding the renderer and disabling the collider stops further contacts while the object
 		// lingers three seconds for the sound and effect.
 		renderer.enabled = false;

@@ -279,7 +279,7 @@ public class simpleLife : MonoBehaviour {
 			lifeHit();
 			ohh=00;
 			Quaternion facingNormalRT = Quaternion.Euler(0,0,0);
-			GameObject FX =Instantiate(HeadShootFx, other.transform.position+new Vector3(0,3,0), facingNormalRT)as GameObject;
+			Instantiate(HeadShootFx, other.transform.position+new Vector3(0,3,0), facingNormalRT);
 		}else if(gameObject.tag =="Plan" && !boomed){
 			Debug.Log("Plan");
 			// A "Plan" only explodes when it touches "Ground". The boomed flag stops it from

@@ -90,12 +90,6 @@ namespace UnityEngine
 			return list.ToArray();
 		}
 
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components) if (!c.destroyed && c.GetType().Name == type) return c;
-			return null;
-		}
-
 		internal void Collect<T>(List<T> into) where T : class
 		{
 			foreach (Component c in components) if (!c.destroyed && c is T) into.Add(c as T);
@@ -158,7 +152,6 @@ namespace UnityEngine
 		public string tag { get { return gameObject.tag; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public T GetComponent<T>() where T : class { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>() where T : class { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : class { return gameObject.GetComponentsInChildren<T>(); }
 		public T GetComponentInParent<T>() where T : class { return gameObject.GetComponentInParent<T>(); }
