@@ -166,11 +166,10 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float timeScale = 1;
-		internal static double now, levelStart, real;
+		internal static double now, levelStart;
 		public static float deltaTime { get { return timeScale / Application.FrameRate; } }
 		public static float time { get { return (float)now; } }
 		public static float timeSinceLevelLoad { get { return (float)(now - levelStart); } }
-		public static float realtimeSinceStartup { get { return (float)real; } }
 	}
 
 	public static class Input
